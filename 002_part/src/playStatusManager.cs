@@ -1,0 +1,83 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+
+public class playStatusManager : MonoBehaviour {
+	
+	bool statusRunning;
+	
+	// Use this for initialization
+	void Start () {
+	
+		
+		
+	}
+	
+	private static  Dictionary<string, int> br;
+	
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	
+	/// <summary>
+	/// Spawns the pop-up and sound for a status name; calls within 0.5 seconds of the last one are
+	/// dropped.
+	/// </summary>
+	void Status (string s) 
+		{
+			
+				if (!statusRunning) 
+					{
+						switch (s)
+							{
+				// Each case loads its prefab from a Resources folder by name, so renaming the
+				// asset breaks the pop-up.
+				case "GreateStatus" :
+					
+								GUITexture instance = Instantiate(Resources.Load("greatStGui")) as GUITexture;
+				
+			GameObject.FindWithTag("SoundManager").SendMessage("PlaySounds", "hScoreSound");
+					
+				break;
+		
+				// Still starts the 0.5 second lockout, though nothing is shown.
+				case "AwasomeStatus" :
+				 
+				break;
+				
+				case "GoalStatus" :
+					
+									GUITexture instance2 = Instantiate(Resources.Load("goalStGui")) as GUITexture;
+				
+			GameObject.FindWithTag("SoundManager").SendMessage("PlaySounds", "lScoreSound");
+				 	
+				break;	
+				
+				case "Missed" :
+					
+								GUITexture instance3 = Instantiate(Resources.Load("missStGui")) as GUITexture;
+		
+						GameObject.FindWithTag("SoundManager").SendMessage("PlaySounds", "missSound");	
+    				
+				break;
+					}
+				
+					// Set for any string, including unknown ones, so every call blocks the next
+					// for 0.5 seconds.
+					statusRunning = true;	
+					StartCoroutine("StatusReset");
+				
+				}
+			
+		}
+	
+	IEnumerator StatusReset ()
+		{
+			yield return new WaitForSeconds(0.5f);
+			statusRunning = false;
+		}
+	
+}
