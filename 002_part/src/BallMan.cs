@@ -40,6 +40,8 @@ public class BallMan : MonoBehaviour {
 	bool movexS;
 	
 	float angle;
+	
+	bool allowSwipe = true;
 
 		// Use this for initialization
 	void Start () {
@@ -70,7 +72,13 @@ public class BallMan : MonoBehaviour {
 			
 		}
 	
-			Swipe();
+			if (allowSwipe) Swipe();
+	}
+	
+	// Sent false during the time-attack countdown and true at Go; a new ball starts allowed.
+	void AllowSwipe (bool allow)
+	{
+		allowSwipe = allow;
 	}
 	
 	
@@ -120,8 +128,6 @@ public class BallMan : MonoBehaviour {
 						// step after the divide by 4000.
 						StartCoroutine("movex",lessSwipe.x);
 						
-						GameObject.FindWithTag("GameManager").SendMessage("DestroyFootBallandLoad");
-						
 						GameObject.FindWithTag("GKParent").SendMessage("AnimateGk");
 						
 						GameObject.FindWithTag("MainCamera").SendMessage("ReduceSmooth");
@@ -162,6 +168,8 @@ public class BallMan : MonoBehaviour {
 		 	rigidbody.AddRelativeForce(xangle * rlSpeed ,  upSpeed*temp , forwardSpeed*temp);
 			
 			GameObject.FindWithTag("GKParent").SendMessage("BallSpeed",new Vector3(xangle * rlSpeed ,  upSpeed*temp , forwardSpeed*temp));
+			
+			GameObject.FindWithTag("GKParent").SendMessage("UPSeed", upSpeed*temp);
 			
 			Debug.Log(xangle * rlSpeed);
 			

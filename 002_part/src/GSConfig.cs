@@ -21,6 +21,7 @@ public class GSConfig : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+		BribeviaAdsManager.authenticationSucceededEvent += authenticationSucceededEvent;
 	}
 	
 	// Update is called once per frame

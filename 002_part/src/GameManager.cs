@@ -109,10 +109,10 @@ public class GameManager : MonoBehaviour{
 		CameraManager.UseExistingOrCreateNewMainCamera();
 		
 		if(LevelManager.instance.getMode() == 3){
-			BribeviaAdsManager.Instance.ShowAd(GameState.Gameplay);
+			BribeviaAdsManager.Instance.ShowAd(GameState.GAME_PLAY);
 			score = "0";
 		} else {
-			BribeviaAdsManager.Instance.ShowAd(GameState.Gameplay);
+			BribeviaAdsManager.Instance.ShowAd(GameState.GAME_PLAY);
 		}
 	
 	}
@@ -652,6 +652,7 @@ public class GameManager : MonoBehaviour{
 		if(stadium != null){
 			Destroy(stadium);
 		}
+		stadium = Instantiate(Resources.Load(name), pos, Quaternion.identity) as GameObject;
 	}
 	
 	private void TAttack(int val){

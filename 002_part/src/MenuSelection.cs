@@ -63,6 +63,7 @@ public class MenuSelection : MonoBehaviour
 		{
 			Debug.Log("Bugs Here M1");
 			LevelManager.SetModes (1);
+			LevelManager.SetLevels("1");
              Debug.Log("Mode1 Set");
              Application.LoadLevel("Level1");
 		}

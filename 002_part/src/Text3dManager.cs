@@ -34,4 +34,10 @@ public class Text3dManager : MonoBehaviour {
 	void GoalStatus ()
 		{
 		}
+	
+	// The level target message, or string.Empty to clear it.
+	void targetSGuiText (string s)
+		{
+				GetComponent<TextMesh>().text = s;
+		}
 }

@@ -74,6 +74,29 @@ public class playStatusManager : MonoBehaviour {
 			
 		}
 	
+	/// <summary>
+	/// GameManager's status messages: the pop-ups go to Status, the level target messages to the
+	/// object tagged GuiText.
+	/// </summary>
+	void StMessage (string s)
+		{
+			switch (s)
+				{
+				case "GreatGui" :
+					Status("GreateStatus");
+					break;
+				case "GoalGui" :
+					Status("GoalStatus");
+					break;
+				case "MissGui" :
+					Status("Missed");
+					break;
+				default :
+					GameObject.FindWithTag("GuiText").SendMessage("targetSGuiText", s);
+					break;
+				}
+		}
+	
 	IEnumerator StatusReset ()
 		{
 			yield return new WaitForSeconds(0.5f);

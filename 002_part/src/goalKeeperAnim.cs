@@ -1,0 +1,28 @@
+using UnityEngine;
+
+/// <summary>
+/// The GoalKeeper's animations, sent by goalKeeperAI on its parent.
+/// </summary>
+public class goalKeeperAnim : MonoBehaviour {
+	
+	Animator animator;
+	string firstState;
+	string[] saves = {"rightJump", "leftJump", "frontJump"};
+	
+	void Start () {
+		animator = GetComponent<Animator>();
+		firstState = animator.state;
+	}
+	
+	void AnimationCont (string s) {
+		animator.Play(s);
+	}
+	
+	void RandomAnim () {
+		animator.Play(saves[Random.Range(0, saves.Length)]);
+	}
+	
+	void ResetAnim () {
+		animator.Play(firstState);
+	}
+}
