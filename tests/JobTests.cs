@@ -79,9 +79,12 @@ public class JobTests : GameTest
 		Assert.Equal(17, ball.transform.rigidbody.velocity.z, 3);
 		Assert.Equal(6, ball.transform.rigidbody.velocity.y, 3);
 		Assert.True(GameObject.FindWithTag("MainCamera").GetComponent<CameraManager>().currentSmooth < 5);
+		// The keeper was told the shot's lift (300): a low ball on the left at z -5 is not yet its to save.
+		ball.transform.position = new Vector3(-3, -1, -5);
+		ball.transform.rigidbody.velocity = Vector3.zero;
 		Play("wait 0.9");
-		Assert.True(ball.transform.rigidbody.velocity.x > 5);
-		Assert.NotEqual("idle", Obj("GoalKeeper").GetComponent<Animator>().state);
+		Assert.Equal("idle", Obj("GoalKeeper").GetComponent<Animator>().state);
+		Assert.Equal(5, ball.transform.rigidbody.velocity.x, 3);
 		Play("wait 1.2");
 		Assert.False(ball);
 		Assert.Equal(Vector3.zero, Ball.transform.rigidbody.velocity);
