@@ -5,13 +5,12 @@ using UnityEngine;
 /// </summary>
 public class goalKeeperAnim : MonoBehaviour {
 	
+	public string firstState = "idle";
 	Animator animator;
-	string firstState;
 	string[] saves = {"rightJump", "leftJump", "frontJump"};
 	
 	void Start () {
 		animator = GetComponent<Animator>();
-		firstState = animator.state;
 	}
 	
 	void AnimationCont (string s) {

@@ -110,7 +110,7 @@ namespace UnityEngine
 		public static int seed { set { generator = new System.Random(value); } }
 
 		// The int form leaves out max, the float form takes it in.
-		public static int Range(int min, int max) { return max > min ? generator.Next(min, max) : min; }
+		public static int Range(int min, int max) { return generator.Next(min, max); }
 		public static float Range(float min, float max) { return min + (max - min) * (float)generator.NextDouble(); }
 	}
 }
