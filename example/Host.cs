@@ -77,6 +77,15 @@ public static class Host
 
 	static void Trigger(GameObject go) { go.AddComponent<Collider>().isTrigger = true; }
 
+	// A target the ball scores on: a trigger with targetOnTri.
+	static GameObject Target(string name, GameObject parent)
+	{
+		GameObject target = Make(name, "Untagged", parent);
+		Trigger(target);
+		target.AddComponent<targetOnTri>();
+		return target;
+	}
+
 	public static void Setup()
 	{
 		Engine.scenes["Loading"] = Loading;
@@ -100,20 +109,12 @@ public static class Host
 			GameObject set = Make(n == 0 ? "targetCircle" : "targetPlane" + n, "target1");
 			for (int i = 1; i <= (n == 0 ? 3 : 4); i++)
 			{
-				GameObject target = Make((n == 0 ? "circle" : "plane") + i, "Untagged", set);
-				target.transform.localPosition = new Vector3(-3 + i, -1 + 0.1f * n, 5);
-				Trigger(target);
-				target.AddComponent<targetOnTri>();
+				Target((n == 0 ? "circle" : "plane") + i, set).transform.localPosition = new Vector3(-3 + i, -1 + 0.1f * n, 5);
 			}
 			Engine.Prefab(set.name, set);
 		}
 		foreach (string name in new[] { "targetC1", "targetC2", "targetC3", "targetP1", "targetP2", "targetP3" })
-		{
-			GameObject target = Make(name);
-			Trigger(target);
-			target.AddComponent<targetOnTri>();
-			Engine.Prefab(name, target);
-		}
+			Engine.Prefab(name, Target(name, null));
 
 		GameObject timeAttack = Make("timeAttack");
 		string[] tags = { "topT", "middleT", "centerT" };

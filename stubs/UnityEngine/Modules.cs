@@ -107,12 +107,12 @@ namespace UnityEngine
 		public bool useGravity = true;
 		bool awake;
 
-		public void AddForce(float x, float y, float z) { AddRelativeForce(x, y, z, Quaternion.identity); }
-		public void AddRelativeForce(float x, float y, float z) { AddRelativeForce(x, y, z, transform.rotation); }
+		public void AddForce(float x, float y, float z) { Push(new Vector3(x, y, z)); }
+		public void AddRelativeForce(float x, float y, float z) { Push(transform.rotation * new Vector3(x, y, z)); }
 
-		void AddRelativeForce(float x, float y, float z, Quaternion space)
+		void Push(Vector3 force)
 		{
-			velocity = velocity + space * new Vector3(x, y, z) * (FixedDeltaTime / mass);
+			velocity = velocity + force * (FixedDeltaTime / mass);
 			awake = true;
 		}
 
