@@ -39,6 +39,11 @@ public static class Host
 				break;
 			case "key": Input.key = rest; Engine.Frame(FrameTime); break;
 			case "hit": Named(rest).SendMessage("OnTriggerEnter", GameObject.FindWithTag("lookAtPos").collider); break;
+			case "send":
+				int n;
+				if (a.Length < 4) Named(a[1]).SendMessage(a[2]);
+				else Named(a[1]).SendMessage(a[2], int.TryParse(a[3], out n) ? (object)n : a[3]);
+				break;
 			case "pref": PlayerPrefs.SetInt(a[1], int.Parse(a[2])); break;
 			case "signin": BribeviaAdsManager.authenticationSucceededEvent("player"); break;
 			case "achievements": GSConfig.checkAchievments(); break;

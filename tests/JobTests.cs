@@ -39,9 +39,7 @@ public class JobTests : GameTest
 		Assert.Equal(new object[] { "Level1", 3, "timeAttack" }, new object[] { Scene, LevelManager.mode, LevelManager.level });
 		Play("scene MenuSelection", "wait 0.1", "click PENALTY", "wait 0.4");
 		Assert.Equal(new object[] { "Level1", 1, "1" }, new object[] { Scene, LevelManager.mode, LevelManager.level });
-		Play("scene MenuSelection", "wait 0.1");
-		Obj("MenuSelection").GetComponent<MenuSelection>().StartCoroutine("ButtonAction", "Level4");
-		Play("wait 0.4");
+		Play("scene MenuSelection", "wait 0.1", "send MenuSelection ButtonAction Level4", "wait 0.4");
 		Assert.Equal(new object[] { "Level1", 2, "4" }, new object[] { Scene, LevelManager.mode, LevelManager.level });
 	}
 
