@@ -22,14 +22,9 @@ public abstract class GameTest
 	// Runs the host's commands and returns what the game printed meanwhile.
 	protected static string Play(params string[] commands)
 	{
-		return Capture(() => { foreach (string command in commands) Host.Command(command); });
-	}
-
-	protected static string Capture(System.Action action)
-	{
 		StringWriter output = new StringWriter();
 		System.Console.SetOut(output);
-		action();
+		foreach (string command in commands) Host.Command(command);
 		return output.ToString();
 	}
 

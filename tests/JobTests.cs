@@ -198,9 +198,8 @@ public class JobTests : GameTest
 	public void SoundsPlayTheNamedClipWhileSoundIsOn()
 	{
 		Play("scene MenuSelection", "pref soundOn 1", "wait 0.1");
-		GameObject sounds = GameObject.FindWithTag("SoundManager");
-		Assert.Contains("[sound] misssound", Capture(() => sounds.SendMessage("PlaySounds", "missSound")));
-		Assert.Contains("[sound] bounceSound", Capture(() => sounds.SendMessage("PlayBouncing")));
+		Assert.Contains("[sound] misssound", Play("send SoundManager PlaySounds missSound"));
+		Assert.Contains("[sound] bounceSound", Play("send SoundManager PlayBouncing"));
 	}
 
 	[Fact]
@@ -208,10 +207,9 @@ public class JobTests : GameTest
 	{
 		Level(1, "1", "soundOn 1");
 		Play("wait 0.5");
-		GameObject manager = GameObject.FindWithTag("GameManager");
-		Assert.Contains("[sound] misssound", Capture(() => manager.SendMessage("StMessage", "MissGui")));
+		Assert.Contains("[sound] misssound", Play("send GameManager StMessage MissGui"));
 		Assert.NotNull(Obj("missStGui(Clone)"));
-		manager.SendMessage("StMessage", "L4T");
+		Play("send GameManager StMessage L4T");
 		Assert.Equal("L4T", Obj("GuiText").GetComponent<TextMesh>().text);
 	}
 

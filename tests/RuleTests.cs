@@ -101,28 +101,20 @@ public class RuleTests : GameTest
 	public void SoundsWaitHalfASecondAndNeedSoundOn()
 	{
 		Play("scene MenuSelection", "wait 0.1");
-		GameObject sounds = GameObject.FindWithTag("SoundManager");
-		Assert.Equal("", Capture(() => sounds.SendMessage("PlaySounds", "footBallKick")));
+		Assert.Equal("", Play("send SoundManager PlaySounds footBallKick"));
 		Play("pref soundOn 1");
-		Assert.Equal("[sound] Fkick\n[sound] bounceSound\n", Capture(() => {
-			sounds.SendMessage("PlaySounds", "footBallKick");
-			sounds.SendMessage("PlaySounds", "missSound");
-			sounds.SendMessage("PlayBouncing");
-		}));
+		Assert.Equal("[sound] Fkick\n[sound] bounceSound\n", Play("send SoundManager PlaySounds footBallKick", "send SoundManager PlaySounds missSound", "send SoundManager PlayBouncing"));
 		Play("wait 0.5");
-		Assert.Equal("[sound] misssound\n", Capture(() => sounds.SendMessage("PlaySounds", "missSound")));
+		Assert.Equal("[sound] misssound\n", Play("send SoundManager PlaySounds missSound"));
 	}
 
 	[Fact]
 	public void APopUpLocksOutTheNextForHalfASecond()
 	{
 		Level(1, "1");
-		GameObject manager = GameObject.FindWithTag("GameManager");
-		manager.SendMessage("StMessage", "GreatGui");
-		manager.SendMessage("StMessage", "GoalGui");
+		Play("send GameManager StMessage GreatGui", "send GameManager StMessage GoalGui");
 		Assert.Null(Obj("goalStGui(Clone)"));
-		Play("wait 0.5");
-		manager.SendMessage("StMessage", "GoalGui");
+		Play("wait 0.5", "send GameManager StMessage GoalGui");
 		Assert.NotNull(Obj("greatStGui(Clone)"));
 		Assert.NotNull(Obj("goalStGui(Clone)"));
 	}
