@@ -15,7 +15,7 @@ public class RuleTests : GameTest
 	[InlineData("2", 10, "3", "LevelStatus")]
 	[InlineData("3", 16, "4", "LevelStatus")]
 	[InlineData("4", 20, "5", "LevelStatus")]
-	[InlineData("5", 30, "5", "GameWIn")]
+	[InlineData("5", 30, "5", "GameWin")]
 	public void EachLevelCompletesPastItsThreshold(string level, int goals, string stored, string scene)
 	{
 		Level(1, level);
@@ -149,6 +149,7 @@ public class RuleTests : GameTest
 	[InlineData(-3f, -1f, -5f, 300f, "idle")]
 	[InlineData(-3f, -1f, -3f, 300f, "leftJump")]
 	[InlineData(-0.5f, -1f, 3f, 0f, "frontJump")]
+	[InlineData(0.3f, -1f, 3f, 0f, "rightJump")]
 	[InlineData(-0.5f, 0f, 3f, 0f, "a save")]
 	public void KeeperPicksItsSaveFromTheBallAndTheShotsLift(float x, float y, float z, float lift, string save)
 	{

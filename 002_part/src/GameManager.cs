@@ -437,7 +437,7 @@ public class GameManager : MonoBehaviour{
 				score = tScore.ToString();			
 				LevelManager.SetLevelStatus(currentMod,tLevel.ToString(),score,true);
 				LevelManager.SetContC(true);
-				Application.LoadLevel("GameWIn");	
+				Application.LoadLevel("GameWin");	
 				SetHighScore();
 			
 			}
@@ -532,7 +532,7 @@ public class GameManager : MonoBehaviour{
 				score = tScore.ToString();			
 				LevelManager.SetLevelStatus(currentMod,tLevel.ToString(),score,true);
 				LevelManager.SetContC(true);
-				Application.LoadLevel("GameWIn");	
+				Application.LoadLevel("GameWin");	
 				
 				SetHighScore();
 			}

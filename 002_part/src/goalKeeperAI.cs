@@ -162,10 +162,8 @@ void GKAI1()
 		
 		}
 	}
-	// This front check is also evaluated when a side branch has already fired, so it can override
-	// the animation in the same frame.
 	if (football.transform.position.z > 2.7 && football.transform.position.x < 2.2f) {
-		if (football.transform.position.x > -1.1f && transform.position.x < -0.1f) {
+		if (football.transform.position.x > -1.1f && football.transform.position.x < -0.1f) {
 		
 
 			// The two y thresholds overlap between -0.5278 and -0.5236, so a ball there gets both
