@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 
 
 public class PlayAreaGUICon : MonoBehaviour
@@ -19,8 +18,6 @@ public class PlayAreaGUICon : MonoBehaviour
 	GUITexture readyGuis;
 	GUITexture ballLeftGui;
 	GUITexture hscoreGui;
-	
-	static Dictionary<string, int> bp;
 	
 	// Use this for initialization
 	void Start()

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections.Generic;
 
 public class playStatusManager : MonoBehaviour {
 	
@@ -12,9 +11,6 @@ public class playStatusManager : MonoBehaviour {
 		
 		
 	}
-	
-	private static  Dictionary<string, int> br;
-	
 	
 	// Update is called once per frame
 	void Update () {
