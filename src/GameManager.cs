@@ -239,8 +239,6 @@ public class GameManager : MonoBehaviour{
 		if(pageLoad ){
 			AddBonus();
 			if(LevelManager.instance.getMode() != 3){
-			var tScore = int.Parse(score);
-			score = tScore.ToString();			
 			LevelManager.SetLevelStatus(currentMod,l,score,true);
 			PlayerPrefs.SetInt("win",1);
 			LevelManager.SetContC(true);
@@ -309,7 +307,6 @@ public class GameManager : MonoBehaviour{
 
 	private void OnGUI () {
 		GUI.skin = guiSkin;
-		GUIStyle labelStyle = new GUIStyle();
 		LoadTargetScore();
 		
 		if(LevelManager.instance.getLevel()=="timeAttack"){
@@ -370,11 +367,8 @@ public class GameManager : MonoBehaviour{
 		miss = true;
 		GameObject.FindWithTag("SoundManager").SendMessage("PlaySounds","hScoreSound");
 		GameObject.FindWithTag("GameManager").SendMessage("StMessage","GreatGui");
-		var val = 100;
-		var iVal = targetScores + val;
-		val = (int.Parse(score)) + val;
-		score = val.ToString();
-		targetScores = iVal;
+		score = (int.Parse(score) + 100).ToString();
+		targetScores += 100;
 		if(LevelManager.instance.getMode()!= 3){
 			count = count+1;
 			StartCoroutine("LoadTargetWithTime");
@@ -391,17 +385,11 @@ public class GameManager : MonoBehaviour{
 		GameObject.FindWithTag("GameManager").SendMessage("StMessage","GoalGui");
 		
 		if(LevelManager.instance.getMode()!= 2){
-		var iVal = val + 40;
-		var targetValue = targetScores + iVal;
-		iVal = (int.Parse(score)) + iVal;
-		score = iVal.ToString();
-		targetScores = targetValue;
+		score = (int.Parse(score) + val + 40).ToString();
+		targetScores += val + 40;
 		}else{
-		var iVal = 60;
-		var targetValue = targetScores + iVal;
-		iVal = (int.Parse(score)) + iVal;
-		score = iVal.ToString();
-		targetScores = targetValue;
+		score = (int.Parse(score) + 60).ToString();
+		targetScores += 60;
 		}
 		if(LevelManager.instance.getMode()!=3){
 		loadLevelsForPan();
@@ -433,8 +421,6 @@ public class GameManager : MonoBehaviour{
 		else if((cscore - pvScore)>=3500 && (cscore - pvScore)<=4500 && (levels == "5")){
 			var tLevel = int.Parse(levels);
 			if(tLevel < 6) {
-				var tScore = int.Parse(score);
-				score = tScore.ToString();			
 				LevelManager.SetLevelStatus(currentMod,tLevel.ToString(),score,true);
 				LevelManager.SetContC(true);
 				Application.LoadLevel("GameWin");	
@@ -453,8 +439,7 @@ public class GameManager : MonoBehaviour{
 		if(LevelManager.instance.getMode()!= 3){
 		GameObject.FindWithTag("SoundManager").SendMessage("PlaySounds","missSound");
 		GameObject.FindWithTag("GameManager").SendMessage("StMessage","MissGui");
-		var iVal = int.Parse(fails) - 1;
-		fails = iVal.ToString();
+		fails = (int.Parse(fails) - 1).ToString();
 		}
 	} 
 	
@@ -485,10 +470,6 @@ public class GameManager : MonoBehaviour{
 	}
 	
 	private void LoadColliderTA(){
-		var outerCylinderT = GameObject.FindWithTag("topT");
-		var outerCube1 = GameObject.FindWithTag("middleT");
-		var outerCube2 = GameObject.FindWithTag("centerT");
-		
 		if(LevelManager.instance.getMode()==3){
 			if(GameObject.FindWithTag("centerT").collider != null){
 				GameObject.FindWithTag("centerT").transform.collider.isTrigger = true;
@@ -503,9 +484,8 @@ public class GameManager : MonoBehaviour{
 	}
 	
 	private void LoadTarget(){
-		int cscore;
+		int cscore = int.Parse(score);
 		int pvScore = int.Parse(preScore);
-		cscore = int.Parse(score);
 		if(count>=countLimit){
 			LoadTarget(LevelManager.instance.getMode());
 		}
@@ -528,8 +508,6 @@ public class GameManager : MonoBehaviour{
 		else if((cscore - pvScore)>=3500 && (cscore - pvScore)<=4500 && (levels == "5")){
 			var tLevel = int.Parse(levels);
 			if(tLevel < 6) {
-				var tScore = int.Parse(score);
-				score = tScore.ToString();			
 				LevelManager.SetLevelStatus(currentMod,tLevel.ToString(),score,true);
 				LevelManager.SetContC(true);
 				Application.LoadLevel("GameWin");	
@@ -660,9 +638,7 @@ public class GameManager : MonoBehaviour{
 			miss = true;
 			GameObject.FindWithTag("SoundManager").SendMessage("PlaySounds","hScoreSound");
 			GameObject.FindWithTag("GameManager").SendMessage("StMessage","GreatGui");
-			var iVal = val;
-			iVal = (int.Parse(score)) + iVal;
-			score = iVal.ToString();
+			score = (int.Parse(score) + val).ToString();
 			tattack = true;
 		}
 	}

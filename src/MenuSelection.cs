@@ -23,8 +23,6 @@ public class MenuSelection : MonoBehaviour
 	void OnGUI()
 	{
 		GUI.skin = guiSkin;
-		GUIStyle myFont = new GUIStyle();
-		myFont.fontSize = 20;
 		
 		//main group selection group coordinate
 		GUI.BeginGroup(new Rect(Screen.width/2-60,Screen.height/2-60, Screen.width, Screen.height));

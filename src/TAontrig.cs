@@ -16,7 +16,7 @@ public class TAontrig : MonoBehaviour {
 	void OnTriggerEnter(){
 		// An outOf value of exactly "outOf" turns the trigger into a no-op.
 		if (outOf == "outOf") return;
-		GameObject effect = Instantiate (Resources.Load ("sparkEffect"), transform.position,transform.rotation) as GameObject;
+		Instantiate (Resources.Load ("sparkEffect"), transform.position,transform.rotation);
 		// The score is sent before the time, and both calls need an object tagged GameManager in
 		// the scene.
 		GameObject.FindWithTag ("GameManager").SendMessage ("TAttack", mask);

@@ -33,7 +33,7 @@ public class playStatusManager : MonoBehaviour {
 				// asset breaks the pop-up.
 				case "GreateStatus" :
 					
-								GUITexture instance = Instantiate(Resources.Load("greatStGui")) as GUITexture;
+								Instantiate(Resources.Load("greatStGui"));
 				
 			GameObject.FindWithTag("SoundManager").SendMessage("PlaySounds", "hScoreSound");
 					
@@ -46,7 +46,7 @@ public class playStatusManager : MonoBehaviour {
 				
 				case "GoalStatus" :
 					
-									GUITexture instance2 = Instantiate(Resources.Load("goalStGui")) as GUITexture;
+									Instantiate(Resources.Load("goalStGui"));
 				
 			GameObject.FindWithTag("SoundManager").SendMessage("PlaySounds", "lScoreSound");
 				 	
@@ -54,7 +54,7 @@ public class playStatusManager : MonoBehaviour {
 				
 				case "Missed" :
 					
-								GUITexture instance3 = Instantiate(Resources.Load("missStGui")) as GUITexture;
+								Instantiate(Resources.Load("missStGui"));
 		
 						GameObject.FindWithTag("SoundManager").SendMessage("PlaySounds", "missSound");	
     				
