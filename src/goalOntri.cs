@@ -27,7 +27,7 @@ public class goalOntri : MonoBehaviour {
 					if(col.gameObject.tag == "lookAtPos") 
 						{
 							
-							// Each goal is worth 80 points.
+							// GameManager adds 40 to the 80 in modes 1 and 3, and gives 60 in mode 2.
 							GameObject.FindWithTag("GameManager").SendMessage("ScoreForGoal" , 80);
 					
 								isEnter = true;
